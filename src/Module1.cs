@@ -127,8 +127,8 @@ namespace Hangman_Game
             // word. The longest word, "Reconnaissance", has 14 letters, so 22 slots leave spare
             // room.
             char[] Underscore = new char[23];
-            // Slot 0 is never used. Level fills slots 1..50, so the 51st valid letter overflows
-            // this array.
+            // Slot 0 is never used. Each new letter is stored once, so Level fills slots 1..26 at
+            // most.
             char[] Guessed_Words = new char[51];
 
             // Spaces mark slots that are not yet shown. Every guess turns the first
@@ -203,20 +203,12 @@ namespace Hangman_Game
                 // invalid input cost nothing.
                 if ((Ascii >= 65 && Ascii <= 90))
                 {
-                    // Level counts every valid guess, repeats included, so each repeat also takes
-                    // up a slot in Guessed_Words.
-                    Level += 1;
-                    // The scan runs up to the new Level slot, which is still empty here, so only
-                    // earlier guesses can match.
+                    // The scan reads the letters stored by earlier guesses.
                     for (Inc = 1; Inc <= Level; Inc++)
                     {
                         if (Guessed_Words[Inc] == Letter)
                             Not_In_Word = true;
                     }
-
-                    // The guess is stored before the repeat check acts, so a repeated letter is
-                    // kept a second time.
-                    Guessed_Words[Level] = Letter;
 
                     // Here Not_In_Word means "seen before". It is cleared at once and reused to
                     // mean "found in the word".
@@ -227,6 +219,10 @@ namespace Hangman_Game
                     }
                     else
                     {
+                        // Level counts new letters only, so a repeat takes no slot.
+                        Level += 1;
+                        Guessed_Words[Level] = Letter;
+
                         // Word_Length runs in step with i, so a hit at w[i - 1] fills slot i.
                         for (int i = 1; i <= Length_Of_String; i++)
                         {

@@ -76,12 +76,12 @@ namespace Hangman_Game.Tests
         [Fact]
         public void RepeatsAndNonLettersCostNoTurn()
         {
-            var input = new[] { "Ann", "7", "", "?", "q" }.Concat(Enumerable.Repeat("Q", 3))
+            var input = new[] { "Ann", "7", "", "?", "q" }.Concat(Enumerable.Repeat("Q", 60))
                 .Concat(Guesses(Rare[1..])).Append("");
             var lines = Play(input).Output.Split('\n');
 
             Assert.Equal(3, lines.Count(l => l == "Enter an alphabet!"));
-            Assert.Equal(3, lines.Count(l => l == "Letter already entered!"));
+            Assert.Equal(60, lines.Count(l => l == "Letter already entered!"));
             Assert.Equal(Enumerable.Range(1, 7).Select(n => $"You have {8 - n} Turns left"),
                 lines.Where(l => l.StartsWith("You have")));
             Assert.Contains("YOU LOSE :-(", lines);
