@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
-using Hangman_Game;
 using Xunit;
 
 namespace Hangman_Game.Tests
