@@ -120,37 +120,37 @@ namespace Hangman_Game
             }
 
             //Random int from 0-99
-            Random Words_List_Num = new System.Random();
-            int Word_Index = Words_List_Num.Next(0, 100);
+            Random Random_Generator = new System.Random();
+            int Word_Index = Random_Generator.Next(0, 100);
 
             // Index 0 is never used: slots 1..22 hold the pattern, slot i for letter i of the
             // word. The longest word, "Reconnaissance", has 14 letters, so 22 slots leave spare
             // room.
-            char[] Underscore = new char[23];
+            char[] Pattern = new char[23];
             // Slot 0 is never used. Each new letter is stored once, so Level fills slots 1..26 at
             // most.
-            char[] Guessed_Words = new char[51];
+            char[] Guessed_Letters = new char[51];
 
             // Spaces mark slots that are not yet shown. Every guess turns the first
             // Length_Of_String of them into '_', and slots past the word stay blank in the printed
             // line.
             for (int i = 1; i < 23; i++)
             {
-                Underscore[i] = ' ';
+                Pattern[i] = ' ';
             }
 
             //Variables
-            string w;
+            string Word;
             int Length_Of_String;
             int Turns;
             int Level;
             int Inc;
-            string space = " ";
-            bool Not_In_Word = false;
+            string Line = " ";
+            bool Matched = false;
             bool Found = true;
 
-            w = Words[Word_Index].ToUpper();
-            Length_Of_String = w.Length;
+            Word = Words[Word_Index].ToUpper();
+            Length_Of_String = Word.Length;
 
             Turns = 8;
             Level = 0;
@@ -181,8 +181,8 @@ namespace Hangman_Game
             {
 
                 int Word_Length = 0;
-                space = " ";
-                Not_In_Word = false;
+                Line = " ";
+                Matched = false;
                 Found = true;
 
                 Console.WriteLine();
@@ -206,33 +206,33 @@ namespace Hangman_Game
                     // The scan reads the letters stored by earlier guesses.
                     for (Inc = 1; Inc <= Level; Inc++)
                     {
-                        if (Guessed_Words[Inc] == Letter)
-                            Not_In_Word = true;
+                        if (Guessed_Letters[Inc] == Letter)
+                            Matched = true;
                     }
 
-                    // Here Not_In_Word means "seen before". It is cleared at once and reused to
+                    // Here Matched means "seen before". It is cleared at once and reused to
                     // mean "found in the word".
-                    if (Not_In_Word == true)  //Prevent reentering Letter already previously entered
+                    if (Matched == true)  //Prevent reentering Letter already previously entered
                     {
                         Console.WriteLine("Letter already entered!");
-                        Not_In_Word = false;
+                        Matched = false;
                     }
                     else
                     {
                         // Level counts new letters only, so a repeat takes no slot.
                         Level += 1;
-                        Guessed_Words[Level] = Letter;
+                        Guessed_Letters[Level] = Letter;
 
-                        // Word_Length runs in step with i, so a hit at w[i - 1] fills slot i.
+                        // Word_Length runs in step with i, so a hit at Word[i - 1] fills slot i.
                         for (int i = 1; i <= Length_Of_String; i++)
                         {
                             Word_Length += 1;
-                            if (Letter == w[i - 1])
+                            if (Letter == Word[i - 1])
                             {
                                 // Every position holding the letter is filled. For example,
                                 // guessing Z in "JAZZ" fills slots 3 and 4.
-                                Underscore[Word_Length] = Letter;
-                                Not_In_Word = true;
+                                Pattern[Word_Length] = Letter;
+                                Matched = true;
                             }
 
                             // This runs once per letter but only matters the first time, on the
@@ -240,14 +240,14 @@ namespace Hangman_Game
                             // and already revealed letters are left alone.
                             for (int j = 1; j <= Length_Of_String; j++)
                             {
-                                if ((Underscore[j] + "") == " ")
-                                    Underscore[j] = '_';
+                                if ((Pattern[j] + "") == " ")
+                                    Pattern[j] = '_';
                             }
 
                         }
 
                         // Show stage of the game
-                        if (Not_In_Word == false)
+                        if (Matched == false)
                         {
                             Turns = Turns - 1;
                             Console.WriteLine();
@@ -266,10 +266,10 @@ namespace Hangman_Game
                         // blanks.
                         for (int i = 1; i <= 22; i++)
                         {
-                            space = space + " " + Underscore[i];
+                            Line = Line + " " + Pattern[i];
                         }
 
-                        Console.WriteLine(space);
+                        Console.WriteLine(Line);
                         if (Turns == 0)
                         {
                             Console.WriteLine();
@@ -278,13 +278,13 @@ namespace Hangman_Game
                             Console.WriteLine();
                             Console.WriteLine("YOU LOSE :-(");
                             Console.WriteLine();
-                            Console.WriteLine("The word was " + w);
+                            Console.WriteLine("The word was " + Word);
                         }
 
                         //Win condition
                         for (int i = 1; i <= Length_Of_String; i++)
                         {
-                            if ((Underscore[i] + "") == "_")
+                            if ((Pattern[i] + "") == "_")
                                 Found = false;
                         }
                         if (Found == true)
