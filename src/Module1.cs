@@ -1,6 +1,4 @@
 using System;
-using System.Linq;
-using System.Text;
 using Microsoft.VisualBasic;
 
 namespace Hangman_Game
@@ -120,7 +118,7 @@ namespace Hangman_Game
             }
 
             //Random int from 0-99
-            Random Random_Generator = new System.Random();
+            Random Random_Generator = new Random();
             int Word_Index = Random_Generator.Next(0, 100);
 
             // Index 0 is never used: slots 1..22 hold the pattern, slot i for letter i of the
@@ -180,7 +178,6 @@ namespace Hangman_Game
             while (Turns > 0)
             {
 
-                int Word_Length = 0;
                 Line = " ";
                 Matched = false;
                 Found = true;
@@ -193,15 +190,14 @@ namespace Hangman_Game
                 // alphabet!" instead of indexing an empty string. Only the first character counts,
                 // so "cat" is read as C.
                 char Letter = string.IsNullOrEmpty(Input) ? '\0' : Input.ToUpper()[0];
-                int Ascii;
                 // After ToUpper, only A..Z (65..90) pass the check below. Digits, punctuation and
                 // letters outside ASCII are refused.
-                Ascii = Strings.Asc(Letter);
+                int Ascii = Strings.Asc(Letter);
                 Console.WriteLine();
 
                 // Turns only fall when a new letter is missing from the word. Repeated letters and
                 // invalid input cost nothing.
-                if ((Ascii >= 65 && Ascii <= 90))
+                if (Ascii >= 65 && Ascii <= 90)
                 {
                     // The scan reads the letters stored by earlier guesses.
                     for (Inc = 1; Inc <= Level; Inc++)
@@ -223,15 +219,14 @@ namespace Hangman_Game
                         Level += 1;
                         Guessed_Letters[Level] = Letter;
 
-                        // Word_Length runs in step with i, so a hit at Word[i - 1] fills slot i.
+                        // A hit at Word[i - 1] fills slot i.
                         for (int i = 1; i <= Length_Of_String; i++)
                         {
-                            Word_Length += 1;
                             if (Letter == Word[i - 1])
                             {
                                 // Every position holding the letter is filled. For example,
                                 // guessing Z in "JAZZ" fills slots 3 and 4.
-                                Pattern[Word_Length] = Letter;
+                                Pattern[i] = Letter;
                                 Matched = true;
                             }
 
@@ -240,7 +235,7 @@ namespace Hangman_Game
                             // and already revealed letters are left alone.
                             for (int j = 1; j <= Length_Of_String; j++)
                             {
-                                if ((Pattern[j] + "") == " ")
+                                if (Pattern[j] == ' ')
                                     Pattern[j] = '_';
                             }
 
@@ -284,7 +279,7 @@ namespace Hangman_Game
                         //Win condition
                         for (int i = 1; i <= Length_Of_String; i++)
                         {
-                            if ((Pattern[i] + "") == "_")
+                            if (Pattern[i] == '_')
                                 Found = false;
                         }
                         if (Found == true)
